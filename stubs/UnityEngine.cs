@@ -309,6 +309,8 @@ namespace UnityEngine
         {
             Time.deltaTime = FrameTime;
             Time.time = After(FrameTime);
+            if (Input.clicked)
+                Print($"click at ({Input.mousePosition.x}, {Input.mousePosition.y})");
             SendToActive("Update");
             foreach (Coroutine coroutine in new List<Coroutine>(coroutines))
                 if (coroutines.Contains(coroutine) && coroutine.resumeAt <= Time.time)
@@ -326,7 +328,6 @@ namespace UnityEngine
         /// <summary>One frame in which the left mouse button goes down at a screen point.</summary>
         public static void Click(float x, float y)
         {
-            Print($"click at ({x}, {y})");
             Input.mousePosition = new Vector3(x, y, 0);
             Input.clicked = true;
             Step();
