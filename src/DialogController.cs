@@ -248,6 +248,7 @@ public class DialogController : MonoBehaviour
                     }
 
                     DialogStarted = true;
+                    IsClipPlaying = true;
                     Anim.SetFloat("anim", 1);
 
 
