@@ -113,9 +113,10 @@ public static class Program
     }
 
     /// <summary>A scene object with its Animator.</summary>
-    static Animator Animated(string name)
+    static Animator Animated(string name, out GameObject gameObject)
     {
-        return new GameObject(name).AddComponent<Animator>();
+        gameObject = new GameObject(name);
+        return gameObject.AddComponent<Animator>();
     }
 
     /// <summary>An image target, hidden until the tracker finds it, carrying the scene's script.</summary>
@@ -131,20 +132,13 @@ public static class Program
     {
         Engine.Reset();
         HidroxinEnvScript hidroxin = Target<HidroxinEnvScript>("Hidroxin target");
-        hidroxin.MainAnim = Animated("Main");
-        hidroxin.Main = hidroxin.MainAnim.gameObject;
-        hidroxin.JarasaghilAnim = Animated("Jarasaghil");
-        hidroxin.Jarasaghil = hidroxin.JarasaghilAnim.gameObject;
-        hidroxin.Loder02Anim = Animated("Loder02");
-        hidroxin.Loder02 = hidroxin.Loder02Anim.gameObject;
-        hidroxin.KamiounAnim = Animated("Kamioun");
-        hidroxin.Kamioun = hidroxin.KamiounAnim.gameObject;
-        hidroxin.LoaderAnim = Animated("Loader");
-        hidroxin.Loader = hidroxin.LoaderAnim.gameObject;
-        hidroxin.SarDarAnim = Animated("SarDar");
-        hidroxin.SarDar = hidroxin.SarDarAnim.gameObject;
-        hidroxin.CharacterAnim = Animated("Character");
-        hidroxin.Character = hidroxin.CharacterAnim.gameObject;
+        hidroxin.MainAnim = Animated("Main", out hidroxin.Main);
+        hidroxin.JarasaghilAnim = Animated("Jarasaghil", out hidroxin.Jarasaghil);
+        hidroxin.Loder02Anim = Animated("Loder02", out hidroxin.Loder02);
+        hidroxin.KamiounAnim = Animated("Kamioun", out hidroxin.Kamioun);
+        hidroxin.LoaderAnim = Animated("Loader", out hidroxin.Loader);
+        hidroxin.SarDarAnim = Animated("SarDar", out hidroxin.SarDar);
+        hidroxin.CharacterAnim = Animated("Character", out hidroxin.Character);
         // Each stage's animation event calls its script's StartMe.
         hidroxin.Main.AddComponent<HidroxinEnvBGScript>().Mgr = hidroxin;
         hidroxin.Jarasaghil.AddComponent<HidroxinEnvJarasaghilScript>().Mgr = hidroxin;
@@ -158,14 +152,10 @@ public static class Program
     {
         Engine.Reset();
         BuildEnvScript build = Target<BuildEnvScript>("Build target");
-        build.MainAnim = Animated("Main");
-        build.Main = build.MainAnim.gameObject;
-        build.JarasaghilAnim = Animated("Jarasaghil");
-        build.Jarasaghil = build.JarasaghilAnim.gameObject;
-        build.SarDarAnim = Animated("SarDar");
-        build.SarDar = build.SarDarAnim.gameObject;
-        build.CharacterAnim = Animated("Character");
-        build.Character = build.CharacterAnim.gameObject;
+        build.MainAnim = Animated("Main", out build.Main);
+        build.JarasaghilAnim = Animated("Jarasaghil", out build.Jarasaghil);
+        build.SarDarAnim = Animated("SarDar", out build.SarDar);
+        build.CharacterAnim = Animated("Character", out build.Character);
         return build;
     }
 
@@ -200,7 +190,7 @@ public static class Program
         else
         {
             dialog.IsPlayDialogOnStart = true;
-            dialog.SarDArAnim = Animated("SarDar");
+            dialog.SarDArAnim = Animated("SarDar", out _);
             dialog.particleController = character.AddComponent<ParticlePlayer>();
             dialog.particleController.Particles = new[] { new GameObject("Sparkles") };
         }
