@@ -10,7 +10,7 @@ using UnityEngine;
 public static class Program
 {
     // Where the character shows on screen, and a point on it and one beside it.
-    public static readonly Rect CharacterOnScreen = new Rect(100f, 100f, 200f, 400f);
+    static readonly Rect CharacterOnScreen = new Rect(100f, 100f, 200f, 400f);
     public const float CharacterX = 200f, CharacterY = 300f, BesideX = 600f;
     // Points inside the demo GUIs' buttons.
     public const float ButtonX = 140f, StartY = 105f, StopY = 195f, PauseY = 285f;
