@@ -16,6 +16,8 @@ namespace RogoDigital.Lipsync
         public bool isPaused { get; private set; }
         float playhead;
 
+        AudioSource audio => gameObject.GetComponent<AudioSource>();
+
         public void Play(LipSyncData data)
         {
             Play(data.clip, data.clip.name);
@@ -29,7 +31,6 @@ namespace RogoDigital.Lipsync
 
         void Play(AudioClip clip, string what)
         {
-            AudioSource audio = gameObject.GetComponent<AudioSource>();
             audio.clip = clip;
             audio.Play();
             playhead = 0;
@@ -42,7 +43,7 @@ namespace RogoDigital.Lipsync
         {
             if (!isPlaying)
                 return;
-            gameObject.GetComponent<AudioSource>().Pause();
+            audio.Pause();
             isPlaying = false;
             isPaused = true;
             Debug.Log(gameObject.name + " lip sync: paused at " + playhead.ToString("0.0") + "s");
@@ -52,7 +53,7 @@ namespace RogoDigital.Lipsync
         {
             if (!isPaused)
                 return;
-            gameObject.GetComponent<AudioSource>().Play();
+            audio.Play();
             isPlaying = true;
             isPaused = false;
             Debug.Log(gameObject.name + " lip sync: resumes");
@@ -61,7 +62,7 @@ namespace RogoDigital.Lipsync
         public void Stop(bool stopAudio)
         {
             if (stopAudio)
-                gameObject.GetComponent<AudioSource>().Stop();
+                audio.Stop();
             isPlaying = false;
             isPaused = false;
             Debug.Log(gameObject.name + " lip sync: stopped");
@@ -72,9 +73,9 @@ namespace RogoDigital.Lipsync
             if (!isPlaying)
                 return;
             playhead += Time.deltaTime;
-            if (playhead < gameObject.GetComponent<AudioSource>().clip.length - 0.001f)
+            if (playhead < audio.clip.length - 0.001f)
                 return;
-            gameObject.GetComponent<AudioSource>().Stop();
+            audio.Stop();
             isPlaying = false;
             Debug.Log(gameObject.name + " lip sync: ended");
         }

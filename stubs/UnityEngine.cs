@@ -190,10 +190,17 @@ namespace UnityEngine
     {
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
-            GameObject hit = GameObject.all.Find(o => o.activeSelf && o.GetComponent<Collider>() != null
-                                                      && o.GetComponent<Collider>().screenRect.Contains(ray.origin));
-            hitInfo = new RaycastHit { collider = hit?.GetComponent<Collider>() };
-            return hit != null;
+            hitInfo = new RaycastHit();
+            foreach (GameObject gameObject in GameObject.all)
+            {
+                Collider collider = gameObject.GetComponent<Collider>();
+                if (gameObject.activeSelf && collider != null && collider.screenRect.Contains(ray.origin))
+                {
+                    hitInfo.collider = collider;
+                    return true;
+                }
+            }
+            return false;
         }
     }
 
