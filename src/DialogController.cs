@@ -146,6 +146,7 @@ public class DialogController : MonoBehaviour
                         DialogStarted = true;
                         IsClipPlaying = true;
                         int lang = PlayerPrefs.GetInt("Lang");
+                        preLang = lang;
                         if (lang == 0)
                         {
                             MyLipsSync.Play(FarsiLipsData);
